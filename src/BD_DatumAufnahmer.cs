@@ -9,10 +9,9 @@ namespace MyClassLib
 	{
 
 		/// <summary>
-		/// This is 1600 ticks, a moment in the year 1, not the year 1600, so almost every date
-		/// passes the lower bound.
+		/// The lower bound is 1 January 1600, itself excluded, so a date in 1500 is refused.
 		/// </summary>
-		DateTime dtUntergrenze = new DateTime(1600);
+		DateTime dtUntergrenze = new DateTime(1600, 1, 1);
 		/// <summary>
 		/// The upper bound is fixed when the object is created; an object kept long rejects later
 		/// days.
@@ -81,7 +80,7 @@ namespace MyClassLib
 	public class DatumErfassung
 	{
 
-		DateTime dtUntergrenze = new DateTime(1600);
+		DateTime dtUntergrenze = new DateTime(1600, 1, 1);
 		DateTime dtObergrenze = System.DateTime.Now ;        
 		string stAufdat;
 		DateTime dtAufdat;

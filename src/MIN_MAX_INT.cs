@@ -545,7 +545,7 @@ namespace MyClassLib
 				}
 				else
 				{
-					throw new System.ApplicationException("Ungültiger Wert für Horizont_vor21.");
+					throw new System.ApplicationException("Ungültiger Wert für Horizont_vor23.");
 				}
 			}
 		}
@@ -701,23 +701,28 @@ namespace MyClassLib
 			}
 			set
 			{
-				// Only the number of comma-separated parts is checked, one to three. The whole
-				// string is stored in the form field without being split or validated against the
-				// tables, so a later Form read returns the combined text.
+				// One to three comma-separated parts are split into Form, Schaerfe and Lage, each
+				// checked against its table by its own setter. Parts that a shorter input does not
+				// give keep their earlier values.
 				if (!value.Equals(null))
 				{
 					switch (value.Split(',').Length)
 					{
 						case 1: // Form
+							Form = value.Split(',')[0];
 							break;
 						case 2: // Form + Schärfe
+							Form = value.Split(',')[0];
+							Schaerfe = value.Split(',')[1];
 							break;
 						case 3:	// Form + Schärfe + Lage
+							Form = value.Split(',')[0];
+							Schaerfe = value.Split(',')[1];
+							Lage = value.Split(',')[2];
 							break;
 						default:
 							throw new System.ApplicationException("Ungültiger Wert für Horizontform.");
 					}
-					stForm = value;
 				}
 			}
 		}

@@ -741,7 +741,7 @@ public class Beimengungen {
 							                                 blnIO = true;
 						                            }
 						                    if (blnIO==true)  stBeimengungsAnteil = value;
-						                   else throw new System.ApplicationException ("Ungültiger Wert für Beimengungsarten ."); 
+						                   else throw new System.ApplicationException ("Ungültiger Wert für Beimengungsanteil ."); 
 						                   }
 						} 
 	

@@ -33,7 +33,7 @@ namespace MyClassLib
 				}
 				else
 				{
-					throw new ApplicationException("Ungültiger Wert für Bearbeitungsrichtung.");
+					throw new ApplicationException("Ungültiger Wert für Zustand.");
 				}		
 			}
 		}
