@@ -55,18 +55,22 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new Int32[ds.Tables[0].Rows.Count];
             foreach (DataRow currRow in ds.Tables[0].Rows)
             {
-                // Every value must parse as a 16-bit integer (-32768 to 32767), otherwise Convert
-                // throws and the constructor fails. A null column becomes "" and also fails to
-                // parse.
-                arrWerte[intC] = Convert.ToInt16(currRow[0].ToString());
+                // Every value must parse as a 32-bit integer, otherwise Convert throws and the
+                // constructor fails. A null column becomes "" and also fails to parse.
+                arrWerte[intC] = Convert.ToInt32(currRow[0].ToString());
                 intC++;
             }
         }
@@ -88,15 +92,20 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new Int32[ds.Tables[0].Rows.Count];
             foreach (DataRow currRow in ds.Tables[0].Rows)
             {
-                arrWerte[intC] = Convert.ToInt16(currRow[0].ToString());
+                arrWerte[intC] = Convert.ToInt32(currRow[0].ToString());
                 intC++;
             }
         }
@@ -121,8 +130,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count];
@@ -153,8 +168,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 2];
@@ -182,8 +203,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 2];
@@ -214,8 +241,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 3];
@@ -245,8 +278,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 3];
@@ -276,8 +315,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 3];
@@ -309,8 +354,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 3];
@@ -342,8 +393,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 4];
@@ -376,8 +433,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 3];
@@ -408,9 +471,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             arrWerte = new string[ds.Tables[0].Rows.Count, 2];
@@ -458,9 +526,14 @@ namespace MyClassLib
 
             OleDbCommand myCommand = new OleDbCommand(stSelect, myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
-            myDataAdapter.Fill(ds);
-
-            myConnection.Close();
+            try
+            {
+                myDataAdapter.Fill(ds);
+            }
+            finally
+            {
+                myConnection.Close();
+            }
 
             int intC = 0;
             // Sized for three columns, but only indexes 0 (key) and 1 (percentage) are filled.
@@ -588,6 +661,7 @@ namespace MyClassLib
                 {
                     htHilfe.Add(reader[0], reader[1]);
                 }
+                reader.Close();
 
                 // 22.07.2014 - Feldbezeichnungen
                 stSelectSQL = "Select * from FELDBEZEICHNUNGEN";
@@ -597,6 +671,7 @@ namespace MyClassLib
                 {
                     htFeldbezeichnung.Add(reader[0], reader[1]);
                 }
+                reader.Close();
                 // Added after the table is loaded. If FELDBEZEICHNUNGEN already contains the key
                 // "Bodentyp", Add throws and the whole constructor fails.
                 htFeldbezeichnung.Add("Bodentyp", "00 Bodentyp"); // fiktiver Eintrag aufgrund individueller Darstellung im Formular GUI4_Label_Line_Header_ComboNeu
@@ -609,6 +684,7 @@ namespace MyClassLib
                 {
                     htVortrag.Add(reader[0], reader[1]);
                 }
+                reader.Close();
 
                 // 07.08.2014 - AltdatenWandelung
                 stSelectSQL = "Select * from ALTDATENVALIDIERUNG";
@@ -621,6 +697,7 @@ namespace MyClassLib
                     // produce the same joined key make Add throw.
                     htAltdatenWandeln.Add(reader[1].ToString().Trim()+reader[2],reader[3]);
                 }
+                reader.Close();
 
                 // new Array!!!
                 Nutzungen[0] = new Nutzung();

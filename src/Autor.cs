@@ -24,9 +24,9 @@ namespace MyClassLib
 			{
 				stNachname=value.Split(c)[0];
 				// Splitting at the first comma only keeps later commas in the first name; e.g.
-				// "Meier,Anna,B" gives Vorname "Anna,B". Without a comma the previous first name
-				// stays.
+				// "Meier,Anna,B" gives Vorname "Anna,B". Without a comma there is no first name.
 				if(value.Split(c).GetUpperBound(0)>0) stVorname=value.Split(new char[]{c},2)[1];
+				else stVorname=null;
 			}
 		}
 
@@ -34,7 +34,7 @@ namespace MyClassLib
 		{ 
 			get 
 			{
-				// Cut to 25 characters, then trimmed; throws if no first name was ever set.
+				// Cut to 25 characters, then trimmed; throws while no first name is set.
 				return stVorname.PadRight(srtLaenge).Substring(0,srtLaenge).Trim();
 			}
 			set 

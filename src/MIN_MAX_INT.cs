@@ -115,7 +115,7 @@ namespace MyClassLib
 					stz += this.Bodenart.Gruppe;
 				}
 			}
-			else stz += Zuhers[0].Value;
+			else stz += Zuhers[0].SonderKZ;
 			return stz;
 		}
 
@@ -191,15 +191,21 @@ namespace MyClassLib
 		public Schicht()
 		{
 			// Every layer loads the whole MIN_MAX_INT table once, and depth and thickness take
-			// their limits from it. The connection is not closed when Fill throws.
+			// their limits from it.
 			DBTools dbTool = new DBTools();
 			string stSQLMinMax = "Select * from MIN_MAX_INT ";
 			System.Data.OleDb.OleDbConnection conMinMax = new System.Data.OleDb.OleDbConnection(dbTool.ConnStringRefDB);
 			conMinMax.Open();
 			System.Data.OleDb.OleDbCommand cmdMinMax = new System.Data.OleDb.OleDbCommand(stSQLMinMax, conMinMax);
 			System.Data.OleDb.OleDbDataAdapter daMinMax = new System.Data.OleDb.OleDbDataAdapter(cmdMinMax);
-			daMinMax.Fill(dsMinMaxInt);
-			conMinMax.Close();
+			try
+			{
+				daMinMax.Fill(dsMinMaxInt);
+			}
+			finally
+			{
+				conMinMax.Close();
+			}
 			this.Tiefe = new MyClassLib.Tiefe(this.dsMinMaxInt);
 			this.Maechtigkeit = new MyClassLib.Maechtigkeit(this.dsMinMaxInt);
 			// The arrays are created empty, so each slot is filled here; the Zuhers[0] and
@@ -704,7 +710,7 @@ namespace MyClassLib
 				// One to three comma-separated parts are split into Form, Schaerfe and Lage, each
 				// checked against its table by its own setter. Parts that a shorter input does not
 				// give keep their earlier values.
-				if (!value.Equals(null))
+				if (value != null)
 				{
 					switch (value.Split(',').Length)
 					{

@@ -305,9 +305,8 @@ public class Lagen {
 	public string Petrographie { get {stPetrographie =""; 
 	                                 for(int i=0;i<=this.WertebereichPet.arrWerte.GetUpperBound(0);i++)
 						        {
-						           // stHilf here is the layer value field and stays null until
-						           // Value is set, so reading this earlier fails on Trim.
-						           if (this.WertebereichPet.arrWerte[i,1].ToString().Equals(stHilf.Trim()))
+						           // stHilf here is the layer value field; it is null until Value is set.
+						           if (this.WertebereichPet.arrWerte[i,1].ToString().Equals((stHilf ?? "").Trim()))
 						                stPetrographie = this.WertebereichPet.arrWerte[i,0].ToString();
 						        }
 						    return stPetrographie; 
@@ -613,16 +612,16 @@ public class Vermengungen {
                                                                     // bracket inside the bracketed identifier.
                                                                     string stSql = "Select * from [" + this.WertebereichArtSchluessel.arrWerte[i,2].Trim().Replace("]", "]]") + "]";
 													                System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(this.stAppPath);
-													                 // If Fill throws, the connection is never closed,
-													                 // because Close is not in a finally block.
 													                 objConn.Open();
 													                 System.Data.OleDb.OleDbCommand objSelCmd = new System.Data.OleDb.OleDbCommand(stSql,objConn);
 													                 System.Data.OleDb.OleDbDataAdapter objAdapter = new System.Data.OleDb.OleDbDataAdapter(objSelCmd);
 													                 // The connection string comes from AppPath, so
 													                 // AppPath has to be set before a key with a table
 													                 // name is assigned.
-													                 objAdapter.Fill(dsArt);
-													                 objConn.Close();
+													                 try
+													                  {objAdapter.Fill(dsArt);}
+													                 finally
+													                  {objConn.Close();}
 													                 int intHelp = 0;
 													                 // Keeps only the first two columns of each row.
 													                 // VermengungTeilKomponente checks against column 0.
@@ -782,11 +781,8 @@ public class Bodengefuege {
 	public string BodengefuegeGroesse { get {return stBodengefuegeGroesse;} 
 	                                   set {bool blnIO=false;
 	                                   
-	                                   // Equals(null) is never true here: the group starts as ""
-	                                   // and is only ever overwritten with table values. A size
-	                                   // entered before any structure type is therefore checked
-	                                   // against the empty group.
-	                                   if(stBodengefuegeGruppe.Equals((string)null))
+	                                   // The group starts as "" until a structure type is set.
+	                                   if(stBodengefuegeGruppe.Equals("") && value.Length>0)
 	                                     {throw new System.ApplicationException("Die Gefügegröße kann erst erfasst werden, wenn die Gefügeart erfasst wurde.");}
 	                                         
 	                                   string stHilf= this.stBodengefuegeGruppe;

@@ -28,15 +28,13 @@ namespace MyClassLib
 		{
 			get
 			{ 
-				// Mikrorelief and Querprofil are not part of the returned text, so Value does not
-				// give back everything a five-character input set.
-				return this.Anthropogen+this.Typ+this.Zusatz;
+				// Gives back the parts that the setter takes; Mikrorelief is set on its own.
+				return this.Anthropogen+this.Typ+this.Zusatz+this.Querprofil;
 			}
 			set 
 			{
-				// Calling Equals on a null value throws NullReferenceException, so null never
-				// reaches the length check.
-				if (!(value.Equals(null)))
+				// A null value is skipped.
+				if (value != null)
 				{
 					// The length is counted after trimming, but the substrings come from the
 					// untrimmed value.

@@ -32,8 +32,7 @@ namespace MyClassLib
 						// Only the first four characters after the comma are read, so "1920~"
 						// gives 1920. Non-numeric text makes Convert.ToInt16 throw.
 						Jahr	= Convert.ToInt16(value.Split(',')[1].PadRight(4).Substring(0,4)); 
-						if (value.Contains("~"))
-							Status = "~";
+						Status = value.Contains("~") ? "~" : "";
 					}
 				}	
 			}

@@ -75,6 +75,11 @@ namespace System.Data.OleDb
         {
             get { return reader[intSpalte]; }
         }
+
+        public void Close()
+        {
+            reader.Close();
+        }
     }
 
     public class OleDbDataAdapter

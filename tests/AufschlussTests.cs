@@ -188,13 +188,13 @@ namespace MyClassLib.Tests
             Assert.Equal("HA", rf.Typ);
             Assert.Equal("m", rf.Zusatz);
             Assert.Equal("x", rf.Querprofil);
-            Assert.Equal("HAm", rf.Value);
+            Assert.Equal("HAmx", rf.Value);
 
             rf.Value = "YKU";
             Assert.Equal("Y", rf.Anthropogen);
             Assert.Equal("KU", rf.Typ);
             rf.Value = "YE";
-            Assert.Equal("YEm", rf.Value);
+            Assert.Equal("YEmx", rf.Value);
 
             // A supplement must belong to the first letter of the type.
             Assert.Throws<ApplicationException>(() => rf.Value = "TAm");
@@ -231,7 +231,7 @@ namespace MyClassLib.Tests
             Assert.Equal("Meier", autor.Nachname);
             Assert.Equal("Anna", autor.Vorname);
             autor.Value = "Schulze-Mustermann-Hohenstein";
-            Assert.Equal("Schulze-Mustermann-Hohenstein,Anna", autor.Value);
+            Assert.Equal("Schulze-Mustermann-Hohenstein", autor.Value);
             Assert.Equal("Schulze-Mustermann-Hohens", autor.Nachname);
         }
 
