@@ -75,13 +75,12 @@ namespace MyClassLib
 					{
 						throw new ApplicationException("Die Bodenart(Bodenschätzung) kann erst erfasst werden, wenn das Kennzeichen für die Bodenschätzung erfasst wurde.");
 					}
-					string KZLocal = stKZ;
 					for (int i = 0; i <= WertebereichBodenArten.arrWerte.GetUpperBound(0); i++)
 					{
 						// A row matches only if column 0 equals the value and column 2 equals the
 						// current KZ. The same code can therefore be valid under one KZ and
 						// invalid under another.
-						if (WertebereichBodenArten.arrWerte[i,0].ToString().Equals(value) && WertebereichBodenArten.arrWerte[i,2].Equals(KZLocal))
+						if (WertebereichBodenArten.arrWerte[i,0].ToString().Equals(value) && WertebereichBodenArten.arrWerte[i,2].Equals(stKZ))
 							blnFound = true;
 					}
 					if (blnFound)
@@ -116,11 +115,10 @@ namespace MyClassLib
 					{
 						throw new ApplicationException("Die Bodenart(Bodenschätzung) kann erst erfasst werden, wenn das Kennzeichen für die Bodenschätzung erfasst wurde.");
 					}
-					string KZLocal = stKZ;
 					// BodenArten2 uses the same filtered table and KZ filter as BodenArten.
 					for (int i = 0; i <= WertebereichBodenArten.arrWerte.GetUpperBound(0); i++)
 					{
-						if (WertebereichBodenArten.arrWerte[i,0].ToString().Equals(value) && WertebereichBodenArten.arrWerte[i,2].Equals(KZLocal))
+						if (WertebereichBodenArten.arrWerte[i,0].ToString().Equals(value) && WertebereichBodenArten.arrWerte[i,2].Equals(stKZ))
 							blnFound = true;
 					}
 					if (blnFound)
@@ -153,10 +151,9 @@ namespace MyClassLib
 					bool blnFound = false;
 					// Stufen has no check that KZ is set. While KZ is null, Equals(null) matches
 					// no non-null cell, so every nonblank value is rejected.
-					string KZLocal = stKZ;
 					for (int i = 0; i <= this.WertebereichStufen.arrWerte.GetUpperBound(0); i++)
 					{
-						if (this.WertebereichStufen.arrWerte[i,0].ToString().Equals(value) && this.WertebereichStufen.arrWerte[i,2].Equals(KZLocal))
+						if (this.WertebereichStufen.arrWerte[i,0].ToString().Equals(value) && this.WertebereichStufen.arrWerte[i,2].Equals(stKZ))
 							blnFound = true;
 					}
 					if (blnFound)
@@ -191,11 +188,10 @@ namespace MyClassLib
 					{
 						throw new ApplicationException("Klima_Entstehung (Bodenschätzung) kann erst erfasst werden, wenn das Kennzeichen für die Bodenschätzung erfasst wurde.");
 					}
-					string KZLocal = stKZ;
 					for (int i = 0; i <= WertebereichKlima_Entst.arrWerte.GetUpperBound(0); i++)
 					{
 						// The climate/origin table is also filtered by KZ in column 2.
-						if (WertebereichKlima_Entst.arrWerte[i,0].ToString().Equals(value) && WertebereichKlima_Entst.arrWerte[i,2].Equals(KZLocal))
+						if (WertebereichKlima_Entst.arrWerte[i,0].ToString().Equals(value) && WertebereichKlima_Entst.arrWerte[i,2].Equals(stKZ))
 							blnFound = true;
 					}
 					if (blnFound)
@@ -229,11 +225,10 @@ namespace MyClassLib
 					{
 						throw new ApplicationException("Klima_Entstehung (Bodenschätzung) kann erst erfasst werden, wenn das Kennzeichen für die Bodenschätzung erfasst wurde.");
 					}
-					string KZLocal = stKZ;
 					// Klima_Entst2 checks against the same filtered table as Klima_Entst.
 					for (int i = 0; i <= WertebereichKlima_Entst.arrWerte.GetUpperBound(0); i++)
 					{
-						if (WertebereichKlima_Entst.arrWerte[i,0].ToString().Equals(value) && WertebereichKlima_Entst.arrWerte[i,2].Equals(KZLocal))
+						if (WertebereichKlima_Entst.arrWerte[i,0].ToString().Equals(value) && WertebereichKlima_Entst.arrWerte[i,2].Equals(stKZ))
 							blnFound = true;
 					}
 					if (blnFound)

@@ -785,9 +785,8 @@ public class Bodengefuege {
 	                                   if(stBodengefuegeGruppe.Equals("") && value.Length>0)
 	                                     {throw new System.ApplicationException("Die Gefügegröße kann erst erfasst werden, wenn die Gefügeart erfasst wurde.");}
 	                                         
-	                                   string stHilf= this.stBodengefuegeGruppe;
 	                                   for(int i=0;i<=WertebereichGroesse.arrWerte.GetUpperBound(0);i++)
-						                    { if (WertebereichGroesse.arrWerte[i,0].ToString().Equals(value) && WertebereichGroesse.arrWerte[i,2].Equals(stHilf))
+						                    { if (WertebereichGroesse.arrWerte[i,0].ToString().Equals(value) && WertebereichGroesse.arrWerte[i,2].Equals(stBodengefuegeGruppe))
 							                               blnIO = true;
 						                    }
 						             if (blnIO==true || value.Equals(""))  stBodengefuegeGroesse = value;

@@ -489,22 +489,18 @@ namespace MyClassLib
             set
             {
                 Boolean bLaeuft = false;
-                Object objHilf;
                 // Only a null type is refused; after the type has been cleared to "" the check
                 // passes, and the lookup then matches only rows whose column 2 equals "".
                 if (stBodenlebenArt == null)
                 {
                     throw new System.ApplicationException("Die Abundanzklasse kann erst erfasst werden, wenn die Art erfasst wurde.");
                 }
-                // Boxed as object because column 2 is compared with Object.Equals, which for
-                // strings compares by value.
-                objHilf = stBodenlebenArt;
                 for (int I = 0; I <= (WertebereichAbundanzklassen.arrWerte.GetUpperBound(0)); I++)
                 {
                     // A code is accepted only if column 0 matches the value and column 2 equals
                     // the currently set organism type, so the same abundance code can be valid for
                     // one type and rejected for another.
-                    if (WertebereichAbundanzklassen.arrWerte[I, 0].ToString().Equals(value) && WertebereichAbundanzklassen.arrWerte[I, 2].Equals(objHilf)) bLaeuft = true;
+                    if (WertebereichAbundanzklassen.arrWerte[I, 0].ToString().Equals(value) && WertebereichAbundanzklassen.arrWerte[I, 2].Equals(stBodenlebenArt)) bLaeuft = true;
                 }
                 
                 if (bLaeuft == true)
