@@ -892,7 +892,7 @@ namespace MyClassLib
             get { return stArchivNummer; }
             // Always stored at exactly MaxLaenge characters. "ABC" becomes "ABC" followed by 12
             // spaces, and a 20-character input keeps only its first 15. A null value throws.
-            set { stArchivNummer = (value).PadRight(MaxLaenge).Substring(0,MaxLaenge); }
+            set { stArchivNummer = value.PadRight(MaxLaenge).Substring(0,MaxLaenge); }
         }
 
         public string Name = "Archivnummer";

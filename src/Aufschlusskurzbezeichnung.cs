@@ -71,7 +71,7 @@ namespace MyClassLib
 			set 
 			{
 				// Years from 1601 up to the current year are accepted; 1600 itself is rejected.
-				if(value>1600 && value<=System.Convert.ToInt16(DateTime.Now.Year))  // Überprüfung auf Gültigkeit
+				if(value>1600 && value<=DateTime.Now.Year)  // Überprüfung auf Gültigkeit
 				    intAJahr = value; 
 				else 
 				{
@@ -97,11 +97,11 @@ namespace MyClassLib
 				// throws before any later part is changed.
 				this.Aufschlussart=value.Substring(0,1);
 				this.Vorbuchstabe=value.Substring(1,1);
-				this.Aufschlussnummer=(value.Substring(2,4));
-				this.Zusatzbezeichnung=(value.Substring(6,4));
+				this.Aufschlussnummer=value.Substring(2,4);
+				this.Zusatzbezeichnung=value.Substring(6,4);
 				// Padding to 14 lets a 13-character value still yield four characters for the
 				// year.
-				string jahr=(value.PadRight(14,' ')).Substring(10,4);
+				string jahr=value.PadRight(14,' ').Substring(10,4);
 				if(jahr.Trim().Length==3)
 					{
 					//wenn Jahresangabe kürzer als 4 Stellen ist

@@ -73,7 +73,7 @@ namespace MyClassLib
 					}
 					else
 					{
-						throw new ApplicationException("Ungültiger Wert: "+value.ToString()+" für Erosionsarten.");
+						throw new ApplicationException("Ungültiger Wert: "+value+" für Erosionsarten.");
 					}		
 				}
 				else
@@ -104,7 +104,7 @@ namespace MyClassLib
 					}
 					else
 					{
-						throw new ApplicationException("Ungültiger Wert: "+value.ToString()+" für ErosionsForm.");
+						throw new ApplicationException("Ungültiger Wert: "+value+" für ErosionsForm.");
 					}		
 				}
 				else

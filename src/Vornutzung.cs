@@ -77,7 +77,7 @@ namespace MyClassLib
 			set
 			{
 				// Accepts years from 1601 up to the current calendar year.
-				if (value > 1600 && value <= Convert.ToInt16(System.DateTime.Now.Year))
+				if (value > 1600 && value <= System.DateTime.Now.Year)
 				{
 					intJahr = value;
 				}
