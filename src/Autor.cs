@@ -10,7 +10,7 @@ namespace MyClassLib
 		private short    srtLaenge=25;
 		private string	stVorname=null;
 		private string	stNachname;
-		private char	c = ',';
+		private char	chTrenner = ',';
 
 		public string Value
 		{
@@ -22,10 +22,10 @@ namespace MyClassLib
 			}
 			set 
 			{
-				stNachname=value.Split(c)[0];
+				stNachname=value.Split(chTrenner)[0];
 				// Splitting at the first comma only keeps later commas in the first name; e.g.
 				// "Meier,Anna,B" gives Vorname "Anna,B". Without a comma there is no first name.
-				if(value.Split(c).GetUpperBound(0)>0) stVorname=value.Split(new char[]{c},2)[1];
+				if(value.Split(chTrenner).GetUpperBound(0)>0) stVorname=value.Split(new char[]{chTrenner},2)[1];
 				else stVorname=null;
 			}
 		}

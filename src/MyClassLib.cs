@@ -287,9 +287,9 @@ public class Lagen {
 	                                  // with column 2 of the supplement table. PadRight(1) makes
 	                                  // an empty main symbol yield a single space instead of
 	                                  // failing in Substring.
-	                                  string stHilf = stLagenHaupt.PadRight(1).Substring(0,1);   
+	                                  string stLagenKZ = stLagenHaupt.PadRight(1).Substring(0,1);   
 	                                  for (int i=0;i<=this.WertebereichZusatz.arrWerte.GetUpperBound(0);i++)
-						                 {   if(this.WertebereichZusatz.arrWerte[i,0].ToString().Equals(value) && this.WertebereichZusatz.arrWerte[i,2].Equals(stHilf))
+						                 {   if(this.WertebereichZusatz.arrWerte[i,0].ToString().Equals(value) && this.WertebereichZusatz.arrWerte[i,2].Equals(stLagenKZ))
 							                     blnIO = true;
 						                  }
 						             
@@ -568,11 +568,11 @@ public class Carbonat {
 /// </summary>
 public class Vermengungen {
 		
-	string stAppPath = "";
+	string stConnString = "";
 	/// <summary>
 	/// The database is always expected at db/refdb.mdb under the given path. There is no getter.
 	/// </summary>
-	public string AppPath {set {stAppPath = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + value +"/db/refdb.mdb;Jet OLEDB:Database password=<DB_PASSWORD>;";}}
+	public string AppPath {set {stConnString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + value +"/db/refdb.mdb;Jet OLEDB:Database password=<DB_PASSWORD>;";}}
 	
     public WertebereichPlusFilterVermArt WertebereichArtSchluessel = new WertebereichPlusFilterVermArt("VERM_SCHLUESSEL");
     public WertebereichPlus WertebereichAnteil = new WertebereichPlus ("VERM_ANTEIL");
@@ -611,7 +611,7 @@ public class Vermengungen {
                                                                     // key row. Doubling ']' keeps a name with a closing
                                                                     // bracket inside the bracketed identifier.
                                                                     string stSql = "Select * from [" + this.WertebereichArtSchluessel.arrWerte[i,2].Trim().Replace("]", "]]") + "]";
-													                System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(this.stAppPath);
+													                System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(this.stConnString);
 													                 objConn.Open();
 													                 System.Data.OleDb.OleDbCommand objSelCmd = new System.Data.OleDb.OleDbCommand(stSql,objConn);
 													                 System.Data.OleDb.OleDbDataAdapter objAdapter = new System.Data.OleDb.OleDbDataAdapter(objSelCmd);
